@@ -1,0 +1,12 @@
+namespace cyneVex.Tools.SlideShow.Model
+{
+    /// <summary>
+    /// Common base for the model types. It holds no state.
+    /// </summary>
+    public class BaseModel
+    {
+        public BaseModel()
+        {
+        }
+    }
+}
