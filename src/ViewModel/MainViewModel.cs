@@ -49,11 +49,10 @@ namespace cyneVex.Tools.SlideShow.ViewModel
             // same order for a given count.
             RandomImageGenerator = new Random(AppSettings.LaunchCount);
             ViewerImageUpdateTimer = new DispatcherTimer();
-            // The timer starts at once, so ticks with an empty play list can reach the restart or
-            // finish branch of UpdateUIImages before any folder is loaded.
+            // The timer runs only while a slideshow is loaded: LoadImageList starts it and
+            // ResetState stops it.
             ViewerImageUpdateTimer.Interval = new TimeSpan(0, 0, 0, Settings.Default.TotalInterval);
             ViewerImageUpdateTimer.Tick += new EventHandler(ViewerImageUpdateTimer_Tick);
-            ViewerImageUpdateTimer.Start();
 
             this.AvailableMinFileSizes = new List<SizeSelection>();
             this.AvailableMinFileSizes.Add(new SizeSelection(0, "None"));
@@ -104,11 +103,13 @@ namespace cyneVex.Tools.SlideShow.ViewModel
             this.AvailableSlideshowSelections.Add(new SlideshowSelection(SlideshowMode.SimpleFilled, "Simple Filled"));
         }
         /// <summary>
-        /// Stops the folder search and empties the play list so the next load starts over.
+        /// Stops the picture timer and the folder search and empties the play list so the next
+        /// load starts over.
         /// SearchThread must already exist when this is called.
         /// </summary>
         public void ResetState()
         {
+            ViewerImageUpdateTimer.Stop();
             SearchThread.Abort();
             FilePlayList.Clear();
             CurrentViewerImage = null;
@@ -312,6 +313,7 @@ namespace cyneVex.Tools.SlideShow.ViewModel
             }
             if (this.SlideshowStarted != null)
                 this.SlideshowStarted(this, null);
+            ViewerImageUpdateTimer.Start();
             UpdateUIImages();
             return (true);
         }
@@ -394,10 +396,6 @@ namespace cyneVex.Tools.SlideShow.ViewModel
                 }
                 return;
             }
-            // The index is advanced only after GetBestFitImage has already moved it back, so the
-            // removal and the increment cancel out and the index stays on the next entry.
-            if (!Settings.Default.IsRandomSlideShow)
-                SequentialPlayCount++;
             OnChangeCurrentViewerImage(this.AfterChangeCurrentViewerImage);
         }
         private ImageFileContainer GetBestFitImage()
@@ -407,12 +405,13 @@ namespace cyneVex.Tools.SlideShow.ViewModel
         /// <summary>
         /// Picks an image, by random or fixed order. If the screen size is known, it then tries up
         /// to IntelligentImageSelectionDepth random picks to find one whose orientation matches the
-        /// screen. Unless repeats are allowed in random mode, the entry at the final index is
-        /// removed. That index may belong to a rejected candidate rather than the image returned.
+        /// screen. Unless repeats are allowed in random mode, the entry of the image returned is
+        /// removed.
         /// </summary>
         private ImageFileContainer GetBestFitImage(bool useIntelligentImageSelectionOverride)
         {
             Int32 playListIndex = Settings.Default.IsRandomSlideShow ? RandomImageGenerator.Next(0, this.FilePlayList.Count) : this.SequentialPlayCount;
+            Int32 bestFitIndex = playListIndex;
             ImageFileContainer bestFitImage = new ImageFileContainer();
             if (playListIndex < this.FilePlayList.Count && playListIndex > -1)
             {
@@ -449,12 +448,14 @@ namespace cyneVex.Tools.SlideShow.ViewModel
                             {
                                 bestFitImage.ImageSource = imageSource;
                                 bestFitImage.ImageSourcePath = this.FilePlayList[playListIndex].Path;
+                                bestFitIndex = playListIndex;
                                 break;
                             }
                             else if (imageSource.Width < imageSource.Height && this.DisplayableRealEstateWidth < this.DisplayableRealEstateHeight)
                             {
                                 bestFitImage.ImageSource = imageSource;
                                 bestFitImage.ImageSourcePath = this.FilePlayList[playListIndex].Path;
+                                bestFitIndex = playListIndex;
                                 break;
                             }
                         }
@@ -463,12 +464,11 @@ namespace cyneVex.Tools.SlideShow.ViewModel
             }
 
 
-            if ((playListIndex < this.FilePlayList.Count && playListIndex > -1) && (!Settings.Default.RepeatRandomImage || !Settings.Default.IsRandomSlideShow))
+            if ((bestFitIndex < this.FilePlayList.Count && bestFitIndex > -1) && (!Settings.Default.RepeatRandomImage || !Settings.Default.IsRandomSlideShow))
             {
-                this.FilePlayList.RemoveAt(playListIndex);
-                // Removing an entry moves the next one into this index, so the count steps back to
-                // match.
-                SequentialPlayCount--;
+                this.FilePlayList.RemoveAt(bestFitIndex);
+                // Removing an entry moves the next one into this index, so in fixed order the
+                // index stays and the next pick takes the next picture.
             }
 
             return bestFitImage;
