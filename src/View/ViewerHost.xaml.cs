@@ -42,8 +42,10 @@ namespace cyneVex.Tools.SlideShow.View
 
         private void MainStatic_SlideshowFinished(object sender, EventArgs e)
         {
-            // Clearing the background leaves only the finished message visible.
+            // Clearing the background and hiding the image control leaves only the finished
+            // message visible.
             this.Background = null;
+            this.MainViewerControl.Visibility = Visibility.Collapsed;
             this.SlideshowFinishedTextMsg.Visibility = Visibility.Visible;
         }
 

@@ -3,6 +3,7 @@ using cyneVex.Tools.SlideShow.Properties;
 using cyneVex.Tools.SlideShow.ViewModel;
 using System.ComponentModel;
 using System.Windows;
+using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Threading;
 using cyneVex.Tools.SlideShow.Converters;
@@ -24,6 +25,18 @@ namespace cyneVex.Tools.SlideShow.View
 			// before the window is shown.
 			SetUnInterruptibleWindows();
 			HandleFullScreen();
+			// Full screen is a maximized window without border, and a maximized or restored window
+			// writes the setting back. The style is bound first, so the border goes before the
+			// window is maximized.
+			this.SetBinding(WindowStyleProperty, new Binding("FullScreen") { Source = Settings.Default, Mode = BindingMode.TwoWay, Converter = new FullScreenToWindowStyle() });
+			this.SetBinding(WindowStateProperty, new Binding("FullScreen") { Source = Settings.Default, Mode = BindingMode.TwoWay, Converter = new FullScreenToWindowState() });
+			this.SizeChanged += this.Window_SizeChanged;
+			this.MouseDown += this.Window_MouseDown;
+			this.LocationChanged += this.Window_LocationChanged;
+			this.KeyDown += this.Window_KeyDown;
+			this.MouseMove += this.Window_MouseMove;
+			this.GotFocus += this.Window_GotFocus;
+			this.Activated += this.Window_Activated;
 		}
 
 		private void AppSettings_PropertyChanged(object sender, PropertyChangedEventArgs e)
