@@ -67,10 +67,7 @@ namespace Interactivity
 
         public override void Invoke()
         {
-            if (this.Storyboard != null)
-            {
-                this.Storyboard.Begin();
-            }
+            this.Storyboard.Begin();
         }
     }
 }
