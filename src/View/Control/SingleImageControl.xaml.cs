@@ -28,9 +28,18 @@ namespace cyneVex.Tools.SlideShow.View.Control
             ParentWindow = (ViewerHost)Window.GetWindow(this);
 
             ParentWindow.HideCursorAndControlsTimerTicked += new cyneVex.Tools.SlideShow.View.ViewerHost.HideCursorAndControlsTimerTickHandler(ParentWindow_HideCursorAndControlsTimerTicked);
+            ViewModelLocator.MainStatic.AfterChangeCurrentViewerImage += new MainViewModel.ChangeCurrentViewerImageEventHandler(MainStatic_AfterChangeCurrentViewerImage);
 
             // When the control loads, the StoryboardAction is not invoked. Hence Kick off the active storyboard
             GetCurrentPlayingStoryboard().Begin();
+            GetCurrentPlayingStoryboard().SetSpeedRatio(ViewModelLocator.MainStatic.StoryboardSpeedRatio);
+        }
+
+        private void MainStatic_AfterChangeCurrentViewerImage(MainViewModel sender, ImageFileContainer imageSource)
+        {
+            // The triggers begin the new picture's storyboard at speed 1; run it at the chosen
+            // pan and zoom speed, as PlayButton_Click does.
+            GetCurrentPlayingStoryboard().SetSpeedRatio(ViewModelLocator.MainStatic.StoryboardSpeedRatio);
         }
 
         private void ParentWindow_HideCursorAndControlsTimerTicked(object sender, bool toShow)
