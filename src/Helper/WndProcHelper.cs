@@ -38,7 +38,15 @@ namespace cyneVex.Tools.SlideShow.Helper
 		public static void SetUnInterruptibleWindow(Window window)
 		{
 			// The hook needs the HwndSource, which exists only after SourceInitialized, so the
-			// work is deferred to that event.
+			// work is deferred to that event. A window already shown has its source and gets the
+			// hook at once; removing it first keeps a single hook however often this is called.
+			var source = (PresentationSource.FromVisual((System.Windows.Media.Visual)window) as HwndSource);
+			if (source != null)
+			{
+				source.RemoveHook(Hook);
+				source.AddHook(Hook);
+				return;
+			}
 			window.SourceInitialized +=
 				(e, s) =>
 				{
@@ -49,6 +57,14 @@ namespace cyneVex.Tools.SlideShow.Helper
 
 		public static void SetInterruptibleWindow(Window window)
 		{
+			// SourceInitialized has already fired for a window already shown, so its hook is
+			// removed at once.
+			var source = (PresentationSource.FromVisual((System.Windows.Media.Visual)window) as HwndSource);
+			if (source != null)
+			{
+				source.RemoveHook(Hook);
+				return;
+			}
 			window.SourceInitialized +=
 				(e, s) =>
 				{
