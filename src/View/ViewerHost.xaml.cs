@@ -131,6 +131,10 @@ namespace cyneVex.Tools.SlideShow.View
 				ViewModelLocator.MainStatic.ResetState();
 			}
 
+			// A closed viewer neither hides controls nor shows the finished message any more, so
+			// the view model and the dispatcher let go of it.
+			ViewModelLocator.MainStatic.SlideshowFinished -= this.MainStatic_SlideshowFinished;
+			this.HideCursorAndControlsTimer.Stop();
 		}
 
 

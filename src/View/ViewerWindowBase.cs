@@ -19,8 +19,9 @@ namespace cyneVex.Tools.SlideShow.View
 		public ViewerWindowBase()
 		{
 			// Any settings change reapplies size, bottom placement and screensaver blocking, not
-			// just the changed one.
+			// just the changed one, until the window is closed.
 			Settings.Default.PropertyChanged += AppSettings_PropertyChanged;
+			this.Closed += (sender, e) => Settings.Default.PropertyChanged -= AppSettings_PropertyChanged;
 			// The hook choice is applied once the window source is initialized, so it must be set
 			// before the window is shown.
 			SetUnInterruptibleWindows();

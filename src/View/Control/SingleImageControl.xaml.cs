@@ -29,6 +29,7 @@ namespace cyneVex.Tools.SlideShow.View.Control
 
             ParentWindow.HideCursorAndControlsTimerTicked += new cyneVex.Tools.SlideShow.View.ViewerHost.HideCursorAndControlsTimerTickHandler(ParentWindow_HideCursorAndControlsTimerTicked);
             ViewModelLocator.MainStatic.AfterChangeCurrentViewerImage += new MainViewModel.ChangeCurrentViewerImageEventHandler(MainStatic_AfterChangeCurrentViewerImage);
+            ParentWindow.Closed += (s, args) => ViewModelLocator.MainStatic.AfterChangeCurrentViewerImage -= MainStatic_AfterChangeCurrentViewerImage;
 
             // When the control loads, the StoryboardAction is not invoked. Hence Kick off the active storyboard
             GetCurrentPlayingStoryboard().Begin();
