@@ -562,8 +562,8 @@ namespace cyneVex.Tools.SlideShow.ViewModel
         {
             get
             {
-                // The unit label is KB, while the size options are built in bytes.
-                return (this.AppSettings.MinPictureSize.ToString() + " KB");
+                // The setting is in bytes; the size options count 1000 bytes to the kB.
+                return ((this.AppSettings.MinPictureSize / 1000).ToString() + " KB");
             }
         }
     }
