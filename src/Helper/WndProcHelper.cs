@@ -48,7 +48,7 @@ namespace cyneVex.Tools.SlideShow.Helper
 				return;
 			}
 			window.SourceInitialized +=
-				(e, s) =>
+				(sender, e) =>
 				{
 					var handle = (PresentationSource.FromVisual((System.Windows.Media.Visual)window) as HwndSource);
 					handle.AddHook(Hook);
@@ -66,7 +66,7 @@ namespace cyneVex.Tools.SlideShow.Helper
 				return;
 			}
 			window.SourceInitialized +=
-				(e, s) =>
+				(sender, e) =>
 				{
 					var handle = (PresentationSource.FromVisual((System.Windows.Media.Visual)window) as HwndSource);
 					handle.RemoveHook(Hook);

@@ -34,7 +34,7 @@ namespace cyneVex.Tools.SlideShow.ViewModel
         private int randomNumber;
         private DispatcherTimer viewerImageUpdateTimer;
         private FileCollection filePlayList;
-        private FileSystemObjectCollection<FileSystemObject> selectedDirectoryPath;
+        private FileSystemObjectCollection<FileSystemObject> selectedFileSystemObjectPaths;
         private double displayableRealEstateWidth;
         private double displayableRealEstateHeight;
         private int sequentialPlayCount;
@@ -202,14 +202,14 @@ namespace cyneVex.Tools.SlideShow.ViewModel
 
         public FileSystemObjectCollection<FileSystemObject> SelectedFileSystemObjectPaths
         {
-            get { return selectedDirectoryPath; }
+            get { return selectedFileSystemObjectPaths; }
             set
             {
-                selectedDirectoryPath = value;
+                selectedFileSystemObjectPaths = value;
                 // The handler goes on whichever collection is assigned, so assigning the same
                 // collection again adds a second handler. Any change to the selection clears the
                 // built list, and the list is rebuilt on the next load.
-                this.SelectedFileSystemObjectPaths.CollectionChanged += (e, s) =>
+                this.SelectedFileSystemObjectPaths.CollectionChanged += (sender, e) =>
                 {
                     if (FilePlayList != null)
                     {
@@ -338,11 +338,11 @@ namespace cyneVex.Tools.SlideShow.ViewModel
             ViewerImageUpdateTimer.Start();
             UpdateUIImages();
         }
-        public void PauseImageUpateTimer()
+        public void PauseImageUpdateTimer()
         {
             ViewerImageUpdateTimer.IsEnabled = false;
         }
-        public void ResumeImageUpateTimer()
+        public void ResumeImageUpdateTimer()
         {
             ViewerImageUpdateTimer.IsEnabled = true;
         }

@@ -4,15 +4,14 @@ using System.Collections.Generic;
 namespace cyneVex.Tools.SlideShow.Model.Collection
 {
     /// <summary>
-    /// ObservableCollection base for the model collections. The type parameter is named BaseModel
-    /// but takes any type.
+    /// ObservableCollection base for the model collections.
     /// </summary>
-    public class BaseModelCollection<BaseModel> : ObservableCollection<BaseModel>
+    public class BaseModelCollection<T> : ObservableCollection<T>
     {
         public BaseModelCollection()
         {
         }
-        public BaseModelCollection(IEnumerable<BaseModel> collection)
+        public BaseModelCollection(IEnumerable<T> collection)
             : base(collection)
         {
         }

@@ -4,15 +4,14 @@ using System.Collections.Generic;
 namespace cyneVex.Tools.SlideShow.Model.Collection
 {
     /// <summary>
-    /// Collection of selected files and directories. The type parameter name hides the
-    /// FileSystemObject type.
+    /// Collection of selected files and directories.
     /// </summary>
-    public class FileSystemObjectCollection<FileSystemObject> : BaseModelCollection<FileSystemObject>
+    public class FileSystemObjectCollection<T> : BaseModelCollection<T>
     {
         public FileSystemObjectCollection()
         {
         }
-        public FileSystemObjectCollection(IEnumerable<FileSystemObject> collection)
+        public FileSystemObjectCollection(IEnumerable<T> collection)
             : base(collection)
         {
         }

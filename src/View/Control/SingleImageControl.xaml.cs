@@ -63,7 +63,7 @@ namespace cyneVex.Tools.SlideShow.View.Control
             Storyboard crntStoryboard = GetCurrentPlayingStoryboard();
             if (crntStoryboard != null)
             {
-                ViewModelLocator.MainStatic.ResumeImageUpateTimer();
+                ViewModelLocator.MainStatic.ResumeImageUpdateTimer();
                 crntStoryboard.SetSpeedRatio(ViewModelLocator.MainStatic.StoryboardSpeedRatio);
             }
         }
@@ -76,7 +76,7 @@ namespace cyneVex.Tools.SlideShow.View.Control
             Storyboard crntStoryboard = GetCurrentPlayingStoryboard();
             if (crntStoryboard != null)
             {
-                ViewModelLocator.MainStatic.PauseImageUpateTimer();
+                ViewModelLocator.MainStatic.PauseImageUpdateTimer();
                 // The speed ratio must be above zero, so a tiny value stands in for a pause;
                 // PlayButton_Click restores the ratio from the view model.
                 crntStoryboard.SetSpeedRatio(0.000000001);
