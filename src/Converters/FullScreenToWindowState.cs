@@ -16,7 +16,7 @@ namespace cyneVex.Tools.SlideShow.Converters
         }
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            return ((WindowState)value == WindowState.Maximized) ? true : false;
+            return (WindowState)value == WindowState.Maximized;
         }
     }
 }

@@ -40,7 +40,7 @@ namespace cyneVex.Tools.SlideShow.Helper
 			// The hook needs the HwndSource, which exists only after SourceInitialized, so the
 			// work is deferred to that event. A window already shown has its source and gets the
 			// hook at once; removing it first keeps a single hook however often this is called.
-			var source = (PresentationSource.FromVisual((System.Windows.Media.Visual)window) as HwndSource);
+			var source = (PresentationSource.FromVisual(window) as HwndSource);
 			if (source != null)
 			{
 				source.RemoveHook(Hook);
@@ -50,7 +50,7 @@ namespace cyneVex.Tools.SlideShow.Helper
 			window.SourceInitialized +=
 				(sender, e) =>
 				{
-					var handle = (PresentationSource.FromVisual((System.Windows.Media.Visual)window) as HwndSource);
+					var handle = (PresentationSource.FromVisual(window) as HwndSource);
 					handle.AddHook(Hook);
 				};
 		}
@@ -59,7 +59,7 @@ namespace cyneVex.Tools.SlideShow.Helper
 		{
 			// SourceInitialized has already fired for a window already shown, so its hook is
 			// removed at once.
-			var source = (PresentationSource.FromVisual((System.Windows.Media.Visual)window) as HwndSource);
+			var source = (PresentationSource.FromVisual(window) as HwndSource);
 			if (source != null)
 			{
 				source.RemoveHook(Hook);
@@ -68,7 +68,7 @@ namespace cyneVex.Tools.SlideShow.Helper
 			window.SourceInitialized +=
 				(sender, e) =>
 				{
-					var handle = (PresentationSource.FromVisual((System.Windows.Media.Visual)window) as HwndSource);
+					var handle = (PresentationSource.FromVisual(window) as HwndSource);
 					handle.RemoveHook(Hook);
 				};
 		}

@@ -4,7 +4,6 @@ using System.Linq;
 using System.ComponentModel;
 using System.Windows.Threading;
 using System.Windows;
-using System.Collections;
 using cyneVex.Tools.SlideShow.Properties;
 using cyneVex.Tools.SlideShow.Utility;
 using cyneVex.Tools.SlideShow.Model;
@@ -282,7 +281,7 @@ namespace cyneVex.Tools.SlideShow.ViewModel
                         {
                             // The settings collection is copied into a string array for the
                             // traversal helper.
-                            String[] extensions = ((new ArrayList(AppSettings.SearchFileExtensions)).ToArray(typeof(String))) as String[];
+                            String[] extensions = AppSettings.SearchFileExtensions.Cast<String>().ToArray();
                             FileHelper.TraverseDirectories(current.Path, true, FilePlayList, AppSettings.MinPictureSize, extensions);
                         }
                         else
@@ -358,7 +357,7 @@ namespace cyneVex.Tools.SlideShow.ViewModel
                 // Picks an animation number from 1 to NumOfAnimation. The simple modes override it
                 // with 100, which is used instead of a random animation.
                 RandomNumber = RandomStoryboardGenerator.Next(1, Settings.Default.NumOfAnimation + 1);
-                switch ((SlideshowMode)ViewModelLocator.MainStatic.AppSettings.SelectedSlideshowMode)
+                switch (ViewModelLocator.MainStatic.AppSettings.SelectedSlideshowMode)
                 {
                     case SlideshowMode.SimpleFilled:
                     case SlideshowMode.SimpleFitted:
@@ -529,7 +528,7 @@ namespace cyneVex.Tools.SlideShow.ViewModel
             get
             {
                 Stretch returnValue = Stretch.None;
-                switch ((SlideshowMode)ViewModelLocator.MainStatic.AppSettings.SelectedSlideshowMode)
+                switch (ViewModelLocator.MainStatic.AppSettings.SelectedSlideshowMode)
                 {
                     case SlideshowMode.PanAndZoom:
                         returnValue = Stretch.Uniform;

@@ -103,7 +103,7 @@ namespace cyneVex.Tools.SlideShow.View.Control
         private Storyboard GetCurrentPlayingStoryboard()
         {
             string crntStoryboardName = "";
-            switch ((SlideshowMode)ViewModelLocator.MainStatic.AppSettings.SelectedSlideshowMode)
+            switch (ViewModelLocator.MainStatic.AppSettings.SelectedSlideshowMode)
             {
                 case SlideshowMode.PanAndZoom:
                     // RandomNumber 7 gives "KenBurnStoryboard7", the same storyboard its
@@ -125,7 +125,7 @@ namespace cyneVex.Tools.SlideShow.View.Control
             string[] imagePaths = null;
             string arg;
 
-            if (ViewModelLocator.MainStatic.AppSettings.ShowBackgroundImage == true)
+            if (ViewModelLocator.MainStatic.AppSettings.ShowBackgroundImage)
             {
                 imagePaths = new string[2] { ViewModelLocator.MainStatic.CurrentViewerImage.ImageSourcePath,
                                        ViewModelLocator.MainStatic.CurrentBackgroundImage.ImageSourcePath};
